@@ -58,7 +58,7 @@ namespace ReportStimulsoft.Stampe
         {
             List<RecordDatiStampa> data = new List<RecordDatiStampa>();
 
-            ReportStimulsoft.Files.Ini.FileComWinIni ini = new FileComWinIni();
+            FileComWinIni ini = new FileComWinIni();
             FileXmlDatiStampaComWin fS = new FileXmlDatiStampaComWin();
             fS.LeggiFile(data);
 
