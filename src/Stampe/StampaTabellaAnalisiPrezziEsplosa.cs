@@ -49,12 +49,12 @@ namespace ReportStimulsoft.Stampe
         public void Stampa()
         {
             // do this on a forground thread that you create
-            System.Threading.Thread t = new System.Threading.Thread(this.Stampa2);
+            System.Threading.Thread t = new System.Threading.Thread(this.EseguiStampa);
             t.SetApartmentState(System.Threading.ApartmentState.STA);
             t.Start();
         }
 
-        private void Stampa2()
+        private void EseguiStampa()
         {
             List<RecordDatiStampa> data = new List<RecordDatiStampa>();
 
