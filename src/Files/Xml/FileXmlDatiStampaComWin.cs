@@ -50,15 +50,15 @@ namespace ReportStimulsoft.Files.Xml
             vect.Clear();
             // The root is the only element this can match, so this runs once or not at all. If the
             // root has another name, the header stays empty and no records are added.
-            foreach (XElement card in radice)
+            foreach (XElement intestazione in radice)
             {
-                RagSocDitta = card.Attribute("RagSocDitta").Value;
-                TitoloStampa = card.Attribute("TitoloStampa").Value;
-                DescrizioneLavoro = card.Attribute("DescrizioneLavoro").Value;
-                NPagIniz = System.Convert.ToInt32(card.Attribute("NPagIniz").Value);
-                DescrMaggSpGen = card.Attribute("DescrMaggSpGen").Value;
-                DescrUtiliImpr = card.Attribute("DescrUtiliImp").Value;
-                SimboloValuta = card.Attribute("SimboValuta").Value;
+                RagSocDitta = intestazione.Attribute("RagSocDitta").Value;
+                TitoloStampa = intestazione.Attribute("TitoloStampa").Value;
+                DescrizioneLavoro = intestazione.Attribute("DescrizioneLavoro").Value;
+                NPagIniz = System.Convert.ToInt32(intestazione.Attribute("NPagIniz").Value);
+                DescrMaggSpGen = intestazione.Attribute("DescrMaggSpGen").Value;
+                DescrUtiliImpr = intestazione.Attribute("DescrUtiliImp").Value;
+                SimboloValuta = intestazione.Attribute("SimboValuta").Value;
             }
             int cnt = 0;
             foreach (XElement gruppo in recordComWin)
