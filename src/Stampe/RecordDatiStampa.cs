@@ -46,7 +46,7 @@ namespace ReportStimulsoft.Stampe
         private double impoTotSottoGrp;
         private string descrMaggSpeseGen;
         private double impoMaggSpeseGen;
-        private string descrtUtiliImp;
+        private string descrUtiliImp;
         private double impoUtiliImp;
         private double totPrzCalcolato;
         private double arrot;
@@ -85,7 +85,7 @@ namespace ReportStimulsoft.Stampe
         public double ImportoTotaleSottoGruppo { get => impoTotSottoGrp; set => impoTotSottoGrp = value; }
         public string DescrizioneMaggiorazioneSpeseGenerali { get => descrMaggSpeseGen; set => descrMaggSpeseGen = value; }
         public double ImportoMaggiorazioneSpeseGenerali { get => impoMaggSpeseGen; set => impoMaggSpeseGen = value; }
-        public string DescrizioneUtiliImpresa { get => descrtUtiliImp; set => descrtUtiliImp = value; }
+        public string DescrizioneUtiliImpresa { get => descrUtiliImp; set => descrUtiliImp = value; }
         public double ImportoUtiliImpresa { get => impoUtiliImp; set => impoUtiliImp = value; }
         public double TotalePrezzoCalcolato { get => totPrzCalcolato; set => totPrzCalcolato = value; }
         public double Arrotondamento { get => arrot; set => arrot = value; }
